@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class bgMultiRes : MonoBehaviour {
+	
+	void Start(){
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
+		Camera.main.aspect = 9f/16f;
+	}
+	
+	void Update(){
+		
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System;
+
+public class PostGPScore : MonoBehaviour {
+	
+    static Action<bool> _send = success => {
+		Debug.Log("Score Posted " + success);
+	};
+		
+	// Use this for initialization
+	void Start () {
+	
+		DontDestroyOnLoad(this.gameObject);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void PostScore(){
+		if(Social.localUser.authenticated){
+			Social.ReportScore(AppController.TotalScore, "YOUR_LEADERBOARD_ID", _send);
+		}
+	}
+}
