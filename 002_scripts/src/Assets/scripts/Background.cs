@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class bgMultiRes : MonoBehaviour {
+public partial class bgMultiRes : MonoBehaviour {
 	
 	void Start(){
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
