@@ -244,4 +244,21 @@ public class LevelTests : GameTest {
 		Do("wait 0.02");
 		Assert.Equal(99, Balls());
 	}
+
+	[Fact]
+	public void Game_over_posts_the_score_when_signed_in() {
+		Load(3);
+		AppController.GameScore = 30;
+		AppController.JarsRemain = 0;
+		Do("wait 0.02");
+		Assert.Contains("30", log.ToString());
+		Assert.Empty(Social.scores);
+		Social.localUser.Authenticate(ok => { });
+		Load(3);
+		AppController.GameScore = 25;
+		AppController.JarsRemain = 0;
+		Do("wait 0.02");
+		Assert.Equal(25, Social.scores["YOUR_LEADERBOARD_ID"]);
+		Assert.Contains("Score Posted True", log.ToString());
+	}
 }

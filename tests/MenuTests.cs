@@ -92,6 +92,17 @@ public class MenuTests : GameTest {
 	}
 
 	[Fact]
+	public void Leaderboard_button_signs_in_then_shows_the_kept_scores() {
+		Load(1);
+		Do("tap Leaderboard");
+		Assert.True(Social.localUser.authenticated);
+		Assert.Contains("Leaderboard: empty", log.ToString());
+		Social.scores["YOUR_LEADERBOARD_ID"] = 120;
+		Do("tap Leaderboard");
+		Assert.Contains("YOUR_LEADERBOARD_ID 120", log.ToString());
+	}
+
+	[Fact]
 	public void Google_play_buttons_log_their_action() {
 		Load(1);
 		Do("tap SignIn", "tap SignOut", "tap ShowLeaderboard");

@@ -17,7 +17,13 @@ public class OpenLeaderboard : MonoBehaviour {
 			
         		if (collider2D == Physics2D.OverlapPoint(touchPos)) {
 					if(!Social.localUser.authenticated){
+						Social.localUser.Authenticate(success => {
+							if(success)
+								Social.ShowLeaderboardUI();
+						});
 					}
+					else
+						Social.ShowLeaderboardUI();
         		}
     		}
 	}

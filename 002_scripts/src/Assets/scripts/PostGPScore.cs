@@ -18,7 +18,7 @@ public class PostGPScore : MonoBehaviour {
 	
 	}
 	
-	void PostScore(){
+	public static void PostScore(){
 		if(Social.localUser.authenticated){
 			Social.ReportScore(AppController.TotalScore, "YOUR_LEADERBOARD_ID", _send);
 		}
