@@ -20,6 +20,7 @@ public abstract class GameTest {
 		ballpass.check = false;
 		Screen.width = 720;
 		Screen.height = 1280;
+		UnityEngine.Random.seed = 1;
 		System.Console.SetOut(log);
 	}
 

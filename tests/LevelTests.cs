@@ -124,12 +124,13 @@ public class LevelTests : GameTest {
 	[Fact]
 	public void Colour_jars_start_and_stop_at_random() {
 		Load(3);
-		Do("send ColorJar GreyFirst");
+		Do("send Jar ColorGrey", "send ColorJar GreyFirst");
 		Assert.False(Shown("GreyColorJar"));
 		Assert.Equal(0, Get<Animator>("GreyColorJar").speed);
 		Do("send ColorJar ColorAnimStart");
 		GameObject shown = GameObject.scene.Single(g => g.activeSelf && Jars.Skip(6).Contains(g.name));
 		Assert.Same(ColorJarInitiate.anim, shown.GetComponent(typeof(Animator)));
+		Assert.Equal(1, ColorJarInitiate.anim.speed);
 		Do("send ColorJar GreyFirst");
 		Assert.False(ColorJarInitiate.anim.gameObject.activeSelf);
 		Assert.Equal(0, ColorJarInitiate.anim.speed);
