@@ -33,7 +33,7 @@ public static class Program {
 			break;
 		case "hold":
 			Touch(held = Place(target), TouchPhase.Began);
-			Input.touches = new Touch[] { new Touch { position = held, phase = TouchPhase.Stationary } };
+			Feed(held, TouchPhase.Stationary);
 			break;
 		case "release":
 			Touch(held, TouchPhase.Ended);
@@ -64,8 +64,12 @@ public static class Program {
 		return new Vector2(g.transform.position.x, g.transform.position.y);
 	}
 
-	static void Touch(Vector2 position, TouchPhase phase) {
+	static void Feed(Vector2 position, TouchPhase phase) {
 		Input.touches = new Touch[] { new Touch { position = position, phase = phase } };
+	}
+
+	static void Touch(Vector2 position, TouchPhase phase) {
+		Feed(position, phase);
 		Engine.Frame();
 	}
 
@@ -75,9 +79,11 @@ public static class Program {
 		List<GameObject> others = shown.Where(g => !g.name.StartsWith("ball") && g.name != "JarBall").ToList();
 		Console.WriteLine("shown: " + string.Join(" ", others.Select(g => g.name)));
 		Console.WriteLine("balls: " + (shown.Count - others.Count));
-		foreach (GameObject g in others)
-			if (g.GetComponent(typeof(GUIText)))
-				Console.WriteLine(g.name + ": " + ((GUIText)g.GetComponent(typeof(GUIText))).text);
-		Console.WriteLine("playing: " + string.Join(" ", others.Where(g => g.GetComponent(typeof(AudioSource)) && ((AudioSource)g.GetComponent(typeof(AudioSource))).isPlaying).Select(g => g.name)));
+		foreach (GameObject g in others) {
+			GUIText text = g.GetComponent(typeof(GUIText)) as GUIText;
+			if (text)
+				Console.WriteLine(g.name + ": " + text.text);
+		}
+		Console.WriteLine("playing: " + string.Join(" ", others.Where(g => g.GetComponent(typeof(AudioSource)) is AudioSource a && a.isPlaying).Select(g => g.name)));
 	}
 }

@@ -147,9 +147,7 @@ public static class Scenes {
 
 		Get<SpriteRenderer>(colorJar).sprite = new Sprite();
 		ColorJarInitiate c = Get<ColorJarInitiate>(colorJar);
-		c.Jars = greyJars;
 		c.ColorJars = colorJars;
-		c.Grey = grey;
 		c.changeSprite = j.changeSprite;
 
 		if (!play) {

@@ -64,10 +64,6 @@ namespace UnityEngine {
 			return Add((Component)Activator.CreateInstance(type));
 		}
 
-		public T AddComponent<T>() where T : Component {
-			return (T)AddComponent(typeof(T));
-		}
-
 		internal Component Add(Component c) {
 			c.gameObject = this;
 			components.Add(c);
