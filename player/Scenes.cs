@@ -110,6 +110,7 @@ public static class Scenes {
 		}
 		GameObject tryAgain = Button<TryAgain>("TryAgain", 360, 400, false, 0);
 		GameObject post = Obj("PostScore", 0, 0, false, typeof(PostScore));
+		Get<PostScore>(post).leaderboard = "TotalScore";
 
 		GameObject gate = Obj("Gate", 0, 0, play, typeof(Collider2D), typeof(AudioSource), typeof(Gatetouch));
 		GameObject spawner = Obj("Spawner", 0, 0, play, typeof(instantiate));

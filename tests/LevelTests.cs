@@ -259,7 +259,7 @@ public class LevelTests : GameTest {
 		AppController.GameScore = 25;
 		AppController.JarsRemain = 0;
 		Do("wait 0.02");
-		Assert.Equal(25, Social.scores["YOUR_LEADERBOARD_ID"]);
+		Assert.Equal(25, Social.scores["TotalScore"]);
 		Assert.Contains("Score Posted True", log.ToString());
 	}
 }

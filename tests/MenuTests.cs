@@ -97,9 +97,9 @@ public class MenuTests : GameTest {
 		Do("tap Leaderboard");
 		Assert.True(Social.localUser.authenticated);
 		Assert.Contains("Leaderboard: empty", log.ToString());
-		Social.scores["YOUR_LEADERBOARD_ID"] = 120;
+		Social.scores["TotalScore"] = 120;
 		Do("tap Leaderboard");
-		Assert.Contains("YOUR_LEADERBOARD_ID 120", log.ToString());
+		Assert.Contains("TotalScore 120", log.ToString());
 	}
 
 	[Fact]

@@ -18,9 +18,9 @@ public class PostGPScore : MonoBehaviour {
 	
 	}
 	
-	public static void PostScore(){
+	public static void PostScore(string leaderboard){
 		if(Social.localUser.authenticated){
-			Social.ReportScore(AppController.TotalScore, "YOUR_LEADERBOARD_ID", _send);
+			Social.ReportScore(AppController.TotalScore, leaderboard, _send);
 		}
 	}
 }

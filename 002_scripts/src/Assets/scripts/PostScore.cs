@@ -19,6 +19,6 @@ public class PostScore : MonoBehaviour {
 	
 	void Post(){
 		Debug.Log(AppController.TotalScore);
-		PostGPScore.PostScore();
+		PostGPScore.PostScore(leaderboard);
 	}
 }
