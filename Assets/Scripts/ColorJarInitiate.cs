@@ -28,7 +28,7 @@ public class ColorJarInitiate : MonoBehaviour {
 		defaultSprite = spriteChange.sprite;
 	}
 	public virtual void GreyFirst(){
-			RandomNum = (int)UnityEngine.Random.Range(1, 5);
+			RandomNum = UnityEngine.Random.Range(1, 5);
 	if(first){
 			if(AppController.JarNum==1)
 				ColorAnimStart();

@@ -76,8 +76,6 @@ public class JarInitiate : MonoBehaviour {
 	
 	public virtual void DisableJar(){
 		
-		bool namVar = true;
-		
 		if(AppController.NumOfJars == 1)
 		{
 			if(AppController.JarNum==1)
@@ -106,7 +104,7 @@ public class JarInitiate : MonoBehaviour {
 			}
 		}
 		
-			if(Grey.activeInHierarchy==namVar)
+			if(Grey.activeInHierarchy)
 			AnimStart();
 	}
 	
