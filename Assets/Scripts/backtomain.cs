@@ -27,8 +27,8 @@ public class backtomain : MonoBehaviour
     {
         if (Input.touchCount == 1)
         {
-            Vector3 a = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-            Vector2 point = new Vector2(a.x, a.y);
+            Vector3 worldPoint = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+            Vector2 point = new Vector2(worldPoint.x, worldPoint.y);
             if (Input.GetTouch(0).phase == TouchPhase.Began && !this.detected && base.collider2D == Physics2D.OverlapPoint(point))
             {
                 if (this.btnType == 0)

@@ -26,8 +26,8 @@ public class btnNext : MonoBehaviour
 	public void Update ()
 	{
 		if(Input.touchCount == 1) {
-			Vector3 pointWolrd = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-			Vector2 pointOnTouch = new Vector2 (pointWolrd.x, pointWolrd.y);
+			Vector3 pointWorld = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 pointOnTouch = new Vector2 (pointWorld.x, pointWorld.y);
 			int iLoop;
 			
 			if(Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(pointOnTouch))

@@ -37,8 +37,8 @@ public class touch: MonoBehaviour
 	public void Update ()
 	{
 		if(Input.touchCount == 1) {
-			Vector3 pointWolrd = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
-			Vector2 pointOnTouch = new Vector2 (pointWolrd.x, pointWolrd.y);
+			Vector3 pointWorld = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+			Vector2 pointOnTouch = new Vector2 (pointWorld.x, pointWorld.y);
 			if(Input.GetTouch(0).phase == TouchPhase.Began && !detected && collider2D == Physics2D.OverlapPoint(pointOnTouch))
 			{
 				if(btnType == 0) //Next button
